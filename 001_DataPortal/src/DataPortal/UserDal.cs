@@ -30,6 +30,7 @@ namespace NHibernate.DataPortal
         public void DeleteUser(NHibernate.Domain.User user)
         {
             //Remove User from Database
+            this.Session.Clear(); //drop any other instance with this Id
             this.Session.Delete(user);
             this.Session.Flush();
         }
@@ -37,6 +38,7 @@ namespace NHibernate.DataPortal
         public void UpdateUser(NHibernate.Domain.User user)
         {
             //Update User in Database
+            this.Session.Clear(); //drop any other instance with this Id
             this.Session.Update(user);
             this.Session.Flush();
         }
