@@ -23,7 +23,7 @@ namespace NHibernate.DataPortal
         public void AddUser(NHibernate.Domain.User user)
         {
             //Add User to Database
-            var id = this.Session.Save(user);
+            this.Session.Save(user);
             this.Session.Flush();
         }
 
@@ -46,7 +46,7 @@ namespace NHibernate.DataPortal
         public IList<NHibernate.Domain.User> GetUsers()
         {
             //Get Users from Database
-            return (this.Session.QueryOver<NHibernate.Domain.User>()).List();
+            return this.Session.QueryOver<NHibernate.Domain.User>().List();
         }
     }
 }
